@@ -1,0 +1,35 @@
+using UnityEngine;
+using System.Collections;
+
+public class SplashScript : MonoBehaviour {
+
+    public GameObject splashReference;
+    public GameObject effectReference;
+    private ZaAnimaciju _ZaAnimaciju;
+
+    public float sec;
+
+    // Use this for initialization
+    public void Start()
+    {
+        _ZaAnimaciju = GetComponent<ZaAnimaciju>();
+    }
+
+    // Update is called once per frame
+    public void Update()
+    {
+        // Like SplashScript1, a coroutine is started on every frame while the flag is true.
+        if (_ZaAnimaciju.ballDestroyed == true)
+        {
+            StartCoroutine(Splash());
+        }
+    }
+
+    IEnumerator Splash()
+    {
+        //Spawn splash effect
+        yield return new WaitForSeconds(sec);
+        Instantiate(splashReference, _ZaAnimaciju._lastPosition, _ZaAnimaciju._lastRotation);
+        Instantiate(effectReference, _ZaAnimaciju._lastPosition, _ZaAnimaciju._lastRotation);
+    }
+}

@@ -1,0 +1,78 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// Bomb: a tap costs 7 lives, freezes it, and after sec seconds spawns a splash at the pointer.
+/// </summary>
+public class clickToDestroyBomba : MonoBehaviour
+{
+    private AudioSource zvukBombe;
+    private AudioSource zvukFijuce;
+    public Animator anim;
+    private bool startovanjeA;
+    private GameController gameController;
+    public float sec;
+    public GameObject splashReference;
+    private Vector3 splashPos;
+    public float lifetime;
+    // Use this for initialization
+    private void Start()
+    {
+        GameObject gameControllerObject = GameObject.FindWithTag("GameController");
+        if (gameControllerObject != null)
+        {
+            gameController = gameControllerObject.GetComponent<GameController>();
+        }
+        if (gameController == null)
+        {
+            Debug.Log("Cannot find 'GameController' script");
+        }
+        anim = GetComponent<Animator>();
+        startovanjeA = false;
+        zvukBombe = GameObject.Find("boomZvuk").GetComponent<AudioSource>();
+        zvukFijuce = GameObject.Find("boomLeti").GetComponent<AudioSource>();
+    }
+
+    public void OnMouseDown()
+    {
+
+        // The collider is disabled right after, so one bomb cannot be tapped twice.
+        gameController.lives = gameController.lives - 7;
+        startovanjeA = true;
+        gameObject.GetComponent<SphereCollider>().enabled = false;
+        // Halts physics and spin so the bomb stays put until the splash.
+        gameObject.GetComponent<Rigidbody>().velocity = Vector3.zero;
+        gameObject.GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
+        gameObject.GetComponent<Rigidbody>().useGravity = false;
+        gameObject.GetComponent<RandomRotation>().enabled = false;
+    }
+    void Update()
+    {
+        // The pointer is projected 50 units in front of the camera and refreshed every frame.
+        splashPos = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 50));
+        // A coroutine starts each frame; the first to finish after a tap spawns the splash and
+        // clears startovanjeA, so later ones skip it.
+        StartCoroutine(Splash());
+    }
+    IEnumerator Splash()
+    {
+        yield return new WaitForSeconds(sec);
+        if (startovanjeA == true)
+        {
+            Instantiate(splashReference, splashPos, Quaternion.identity);
+            zvukFijuce.Stop();
+            if (zvukBombe.isPlaying)
+            {
+                zvukBombe.Stop();
+                zvukBombe.Play();
+            }
+            else
+                zvukBombe.Play();
+        }
+        startovanjeA = false;
+        // The splash clone found by name is removed after lifetime seconds.
+        Destroy(GameObject.Find("Boom Splash p(Clone)"), lifetime);
+        Destroy(GameObject.Find("Bomba FINAL(Clone)"));
+    }
+}
