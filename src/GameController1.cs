@@ -984,7 +984,7 @@ public class GameController1 : MonoBehaviour
            
             newHighScoreSplash.gameObject.SetActive(true);
              
-             Social.ReportScore(score, "YOUR_LEADERBOARD_ID", success => {
+             Social.ReportScore(score, TennisNinjaResources.leaderboard_high_score, success => {
                 });
         }
     }

@@ -134,7 +134,7 @@ public class MenuGameController : MonoBehaviour {
         score = PlayerPrefs.GetInt("HighScore1", 0);
         // Reports the stored high score before the leaderboard is opened, so the board shows it;
         // the callback ignores the result.
-        Social.ReportScore(score, "YOUR_LEADERBOARD_ID", (bool success) =>
+        Social.ReportScore(score, TennisNinjaResources.leaderboard_high_score, (bool success) =>
         {
         });
         

@@ -18,10 +18,12 @@ public class SplashScript : MonoBehaviour {
     // Update is called once per frame
     public void Update()
     {
-        // Like SplashScript1, a coroutine is started on every frame while the flag is true.
+        // Clearing the flag makes each destroyed ball splash once, as AktiiranjeAnimacije1 does
+        // for SplashScript1.
         if (_ZaAnimaciju.ballDestroyed == true)
         {
             StartCoroutine(Splash());
+            _ZaAnimaciju.ballDestroyed = false;
         }
     }
 

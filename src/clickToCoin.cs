@@ -7,7 +7,7 @@ public class clickToCoin : MonoBehaviour
 {
     private AudioSource zvukNovcica;
     public int coinValue;
-    private GameController gameController;
+    private GameController1 gameController;
     private SplashScript _SplashScript;
     private ZaAnimaciju zaAnimaciju;
     private bool istina;
@@ -28,7 +28,7 @@ public class clickToCoin : MonoBehaviour
         if (gameControllerObject != null)
         {
 
-            gameController = gameControllerObject.GetComponent<GameController>();
+            gameController = gameControllerObject.GetComponent<GameController1>();
         }
         if (gameController == null)
         {

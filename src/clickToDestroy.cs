@@ -7,7 +7,7 @@ public class clickToDestroy : MonoBehaviour
 {
     private AudioSource zvukLopte;
     public int scoreValue;
-    private GameController gameController;
+    private GameController1 gameController;
     private ZaAnimaciju zaAnimaciju;
     // Use this for initialization
     private void Start ()
@@ -15,7 +15,7 @@ public class clickToDestroy : MonoBehaviour
         GameObject gameControllerObject = GameObject.FindWithTag("GameController");
         if (gameControllerObject != null)
         {
-            gameController = gameControllerObject.GetComponent<GameController>();
+            gameController = gameControllerObject.GetComponent<GameController1>();
         }
         if (gameController == null)
         {

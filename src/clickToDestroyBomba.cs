@@ -11,7 +11,7 @@ public class clickToDestroyBomba : MonoBehaviour
     private AudioSource zvukFijuce;
     public Animator anim;
     private bool startovanjeA;
-    private GameController gameController;
+    private GameController1 gameController;
     public float sec;
     public GameObject splashReference;
     private Vector3 splashPos;
@@ -22,7 +22,7 @@ public class clickToDestroyBomba : MonoBehaviour
         GameObject gameControllerObject = GameObject.FindWithTag("GameController");
         if (gameControllerObject != null)
         {
-            gameController = gameControllerObject.GetComponent<GameController>();
+            gameController = gameControllerObject.GetComponent<GameController1>();
         }
         if (gameController == null)
         {
