@@ -148,7 +148,7 @@ namespace UnityEngine
             }
             foreach (Routine r in routines.ToList())
             {
-                if (routines.Contains(r) && r.frame < frame && Time.time >= r.wake)
+                if (r.frame < frame && Time.time >= r.wake)
                 {
                     Step(r);
                 }
