@@ -19,13 +19,21 @@ public class RoundTests : Play
     }
 
     /// <summary>
-    /// Taps the first bomb once it is on screen, then waits for its boom and the game-over fade.
+    /// Taps the first bomb once it is on screen.
     /// </summary>
-    static void Bomb()
+    static void TapBomb()
     {
         WaitFor("Bomba FINAL(Clone)");
         Wait(Frame);
         Tap("Bomba FINAL(Clone)");
+    }
+
+    /// <summary>
+    /// Taps a bomb, then waits for its boom and the game-over fade.
+    /// </summary>
+    static void Bomb()
+    {
+        TapBomb();
         Wait(1.6f);
     }
 
@@ -144,9 +152,7 @@ public class RoundTests : Play
     public void ATappedBombTakesSevenLivesStopsBoomsAndLeadsToGameOver()
     {
         Begin(2);
-        WaitFor("Bomba FINAL(Clone)");
-        Wait(Frame);
-        Tap("Bomba FINAL(Clone)");
+        TapBomb();
         Assert.Equal(-4, Round.lives);
         GameObject bomb = Find("Bomba FINAL(Clone)");
         Assert.False(bomb.GetComponent<SphereCollider>().enabled);
