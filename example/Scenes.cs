@@ -109,6 +109,7 @@ public static class Scenes
         GameObject effect = Engine.Prefab("Effect");
 
         GameObject lopta = Body(Engine.Prefab("Lopta", "lopte"));
+        lopta.AddComponent<PropustenaLopta>();
         dynamic klik = drugi ? (Component)lopta.AddComponent<clickToDestroy1>() : lopta.AddComponent<clickToDestroy>();
         klik.scoreValue = 10;
 
@@ -138,6 +139,8 @@ public static class Scenes
         gc.CoinReference = novcic;
         gc.BlokadaReference = blokada;
         gc.CureReference = Engine.Prefab("Cura");
+        gc.CureReference.AddComponent<Collider>();
+        gc.CureReference.AddComponent<clickToCure>();
         gc.BrojLopti = 2;
         gc.startWait = 0.5f;
         gc.spawnWait = 0.5f;
@@ -167,6 +170,11 @@ public static class Scenes
         gc.anim = gc.ninja.AddComponent<Animator>();
         gc.ProgressBar = Add<Image>("ProgressBar").transform;
         gc.ProgressBarMagnet = Add<Image>("ProgressBarMagnet").transform;
+        gc.ninja.AddComponent<Renderer>();
+        Textures(gc.ninja);
+        gc.ninja.AddComponent<PamtiTexturu>();
+        RewardVideoContinue video = Add<RewardVideoContinue>("RewardVideoContinue");
+        video.videoDugme = Button("videoDugme", video.adButton);
 
         GameObject zaAnimaciju = new GameObject("ZaAnimaciju");
         zaAnimaciju.tag = "ZaAnimaciju";
@@ -179,11 +187,6 @@ public static class Scenes
             animacije.ninja = gc.ninja;
             animacije.splashReference = splash;
             animacije.sec = 0.2f;
-            gc.ninja.AddComponent<Renderer>();
-            Textures(gc.ninja);
-            gc.ninja.AddComponent<PamtiTexturu>();
-            RewardVideoContinue video = Add<RewardVideoContinue>("RewardVideoContinue");
-            video.videoDugme = Button("videoDugme", video.adButton);
         }
         else
         {
@@ -196,6 +199,8 @@ public static class Scenes
 
         MenuScript meni = Add<MenuScript>("MenuScript");
         Fill();
+        video.transform.parent = gc.continueProzor.transform;
+        video.videoDugme.transform.parent = gc.continueProzor.transform;
         On(gc.butScoreMultiplier, gc.Multiplier);
         On(gc.butMagnet, gc.MagnetV);
         On(gc.pauseDugme, gc.Pause);

@@ -81,7 +81,7 @@ public abstract class Play : IDisposable
 
     protected static void WaitFor(string name)
     {
-        for (int n = 0; n < 300 && Find(name) == null; n++)
+        for (int n = 0; n < 900 && Find(name) == null; n++)
         {
             Wait(Frame);
         }

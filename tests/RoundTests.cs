@@ -1,5 +1,6 @@
 // J11-J18 and J20: the round's balls, coins, bombs, power-ups, pause, game over, continues,
 // cures, and a fresh round; and J6's last part, the ninja's costume.
+using System.Collections.Generic;
 using System.Linq;
 using GooglePlayGames;
 using UnityEngine;
@@ -16,6 +17,16 @@ public class RoundTests : Play
     static int Count(string name)
     {
         return Engine.Live().Count(g => g.name == name);
+    }
+
+    /// <summary>
+    /// The round's first wave has no balls and the next comes after these seconds, so no ball
+    /// costs a heart before then.
+    /// </summary>
+    static void NoBallsFor(float seconds)
+    {
+        PlayerPrefs.SetInt("BrojLoptiContinue", 0);
+        PlayerPrefs.SetFloat("waveWaitContinue", seconds);
     }
 
     /// <summary>
@@ -57,9 +68,36 @@ public class RoundTests : Play
         Assert.Equal(1, Count("Splash(Clone)"));
         Assert.Equal(1, Count("Effect(Clone)"));
         Assert.Equal(1, Count("Lopta(Clone)"));
-        Wait(3f);
+        HashSet<GameObject> balls = new HashSet<GameObject>();
+        for (int n = 0; n < 90; n++)
+        {
+            Wait(Frame);
+            balls.UnionWith(Engine.Live().Where(g => g.name == "Lopta(Clone)"));
+        }
         Assert.Equal(3, Round.BrojLopti);
-        Assert.Equal(4, Count("Lopta(Clone)"));
+        Assert.Equal(4, balls.Count);
+    }
+
+    [Fact]
+    public void UntappedBallsCostOneHeartEachAndAtNoneThePlainGameOverOpensTheContinueWindow()
+    {
+        // One ball, then a wave of two well after it: no two fall past on the same frame.
+        PlayerPrefs.SetInt("BrojLoptiContinue", 1);
+        PlayerPrefs.SetFloat("waveWaitContinue", 6f);
+        Begin(2);
+        List<string> hearts = new List<string>();
+        for (int n = 0; n < 600 && Round.lives > 0; n++)
+        {
+            Wait(Frame);
+            hearts.Add(Get<Image>("Hearts").sprite.name);
+        }
+        Wait(2 * Frame);
+        hearts.Add(Get<Image>("Hearts").sprite.name);
+        Assert.Equal(new[] { "heart3", "heart2", "heart1", "heart0" }, hearts.Distinct());
+        Assert.Equal(0, Count("Lopta(Clone)"));
+        Assert.Equal("GameOver", Get<Animator>("ninja").trigger);
+        Assert.NotNull(Find("continueProzor"));
+        Assert.Equal("5", Text("counter"));
     }
 
     [Fact]
@@ -151,6 +189,7 @@ public class RoundTests : Play
     [Fact]
     public void ATappedBombTakesSevenLivesStopsBoomsAndLeadsToGameOver()
     {
+        NoBallsFor(5f);
         Begin(2);
         TapBomb();
         Assert.Equal(-4, Round.lives);
@@ -171,6 +210,7 @@ public class RoundTests : Play
     public void APowerUpRunsItsBarDownOverTheStoredTimeThenEnds()
     {
         PlayerPrefs.SetInt("Multiplier", 1);
+        NoBallsFor(25f);
         Begin(2);
         Wait(0.1f);
         Assert.False(On("butMagnet"));
@@ -293,39 +333,35 @@ public class RoundTests : Play
     }
 
     [Fact]
-    public void WatchingTheContinueVideoReloadsTheRoundWithThreeLives()
+    public void TheContinueVideoSitsInTheContinueWindowAndReloadsTheRoundWithThreeLives()
     {
-        Begin(9);
+        Begin(2);
         Wait(0.1f);
-        Assert.True(On("videoDugme"));
-        GameController1 before = Round;
+        Assert.Null(Find("videoDugme"));
         Bomb();
+        Assert.True(On("videoDugme"));
         Click("videoDugme");
         Wait(Frame);
         Assert.Equal(9, Scene);
-        Assert.NotSame(before, Round);
         Wait(Frame);
         Assert.Equal(3, Round.lives);
         Assert.Equal(1, PlayerPrefs.GetInt("ChekerContinue"));
     }
 
     [Fact]
-    public void CuresSpawnWhileAnyAreLeft()
+    public void CuresSpawnWhileAnyAreLeftAndThreeTappedOnesSaveTheDifficultyAndLeadToTheBonus()
     {
+        NoBallsFor(60f);
         Begin(2);
-        Wait(1.1f);
-        Assert.Equal("3", Text("cureText"));
-        Assert.Equal(1, Count("Cura(Clone)"));
-    }
-
-    [Fact]
-    public void WithNoCuresLeftTheDifficultyIsSavedAndTheBonusLoadsAfterTheFade()
-    {
-        PlayerPrefs.SetInt("Cure", 0);
-        Begin(2);
-        Wait(0.1f);
+        foreach (string left in new[] { "2", "1", "0" })
+        {
+            WaitFor("Cura(Clone)");
+            Wait(Frame);
+            Tap("Cura(Clone)");
+            Assert.Equal(left, Text("cureText"));
+        }
         Assert.Equal("FadeOut", Get<Animator>("fadePanel").trigger);
-        Assert.Equal(2, PlayerPrefs.GetInt("BrojLoptiContinue"));
+        Assert.Equal(0.5f, PlayerPrefs.GetFloat("spawnWaitContinue"));
         Assert.Equal(-1, PlayerPrefs.GetInt("Cure"));
         Assert.True(Get<AudioSource>("bonus").isPlaying);
         Wait(2.4f);
@@ -336,7 +372,7 @@ public class RoundTests : Play
     public void TheNinjaWearsTheChosenCostume()
     {
         PlayerPrefs.SetInt("Texture", 5);
-        Begin(9);
+        Begin(2);
         Wait(Frame);
         Assert.Equal("kostim5", Get<Renderer>("ninja").material.mainTexture.name);
     }

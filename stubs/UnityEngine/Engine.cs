@@ -34,11 +34,11 @@ namespace UnityEngine
         public static Dictionary<int, Action> scenes = new Dictionary<int, Action>();
 
         /// <summary>
-        /// Active objects, in the scene and among those kept (host).
+        /// Objects active with all their parents, in the scene and among those kept (host).
         /// </summary>
         public static IEnumerable<GameObject> Live()
         {
-            return objects.Where(g => g.activeSelf);
+            return objects.Where(g => g.activeInHierarchy);
         }
 
         /// <summary>
@@ -141,7 +141,7 @@ namespace UnityEngine
             }
             foreach (MonoBehaviour b in Behaviours().Where(b => b.started).ToList())
             {
-                if (b.enabled && b.gameObject.activeSelf)
+                if (b.enabled && b.gameObject.activeInHierarchy)
                 {
                     Send(b, "Update");
                 }

@@ -78,12 +78,20 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Quaternion rotation = Quaternion.identity;
+        // host
+        public Transform parent;
     }
 
     public class GameObject : Object
     {
         public string tag = "Untagged";
         public bool activeSelf { get; private set; }
+
+        // host: active, and so are all its parents
+        public bool activeInHierarchy
+        {
+            get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
         public Transform transform { get; private set; }
         internal List<Component> components = new List<Component>();
 
