@@ -35,7 +35,6 @@ public class RoundTests : Play
     static void TapBomb()
     {
         WaitFor("Bomba FINAL(Clone)");
-        Wait(Frame);
         Tap("Bomba FINAL(Clone)");
     }
 
@@ -58,7 +57,7 @@ public class RoundTests : Play
     public void BallsComeInGrowingWavesAndATappedOneScoresPopsGoesAndSplashesOnce()
     {
         Begin(2);
-        Wait(0.6f);
+        WaitFor("Lopta(Clone)");
         Tap("Lopta(Clone)");
         Assert.Equal("10", Text("scoreText"));
         Assert.Equal(10, PlayerPrefs.GetInt("TrenutniHighScore"));
@@ -356,7 +355,6 @@ public class RoundTests : Play
         foreach (string left in new[] { "2", "1", "0" })
         {
             WaitFor("Cura(Clone)");
-            Wait(Frame);
             Tap("Cura(Clone)");
             Assert.Equal(left, Text("cureText"));
         }

@@ -121,7 +121,7 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// One frame: input, Start, Update, coroutines, physics, then destroys and a scene load (host).
+        /// One frame: Start, input, Start of what the input made, Update, coroutines, physics, then destroys and a scene load (host).
         /// </summary>
         public static void Frame(float step)
         {
@@ -130,15 +130,12 @@ namespace UnityEngine
             Time.deltaTime = step * Time.timeScale;
             Time.time += Time.deltaTime;
 
+            StartNew();
             for (int n = later.Count; n > 0; n--)
             {
                 later.Dequeue()();
             }
-            foreach (MonoBehaviour b in Behaviours().Where(b => !b.started).ToList())
-            {
-                b.started = true;
-                Send(b, "Start");
-            }
+            StartNew();
             foreach (MonoBehaviour b in Behaviours().Where(b => b.started).ToList())
             {
                 if (b.enabled && b.gameObject.activeInHierarchy)
@@ -176,6 +173,15 @@ namespace UnityEngine
                 int index = pendingLoad.Value;
                 pendingLoad = null;
                 Load(index);
+            }
+        }
+
+        static void StartNew()
+        {
+            foreach (MonoBehaviour b in Behaviours().Where(b => !b.started).ToList())
+            {
+                b.started = true;
+                Send(b, "Start");
             }
         }
 
