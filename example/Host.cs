@@ -18,6 +18,8 @@ public static class Host
     public static void Start(int index)
     {
         Engine.Reset();
+        // As in a new process, the game's static state (the kept music) starts empty.
+        Muzika.Instance = null;
         Scenes.Register();
         Engine.Load(index);
     }

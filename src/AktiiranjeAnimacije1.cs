@@ -168,9 +168,10 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
     /// </summary>
     IEnumerator Splash()
     {
+        // _lastPosition is read before the wait, so a ball destroyed within sec doesn't move
+        // this splash.
+        Vector3 pozicija = _ZaAnimaciju._lastPosition;
         yield return new WaitForSeconds(sec);
-        // _lastPosition is read after the wait, so if another ball is destroyed within sec, this
-        // splash appears at the newer position.
-        Instantiate(this.splashReference, _ZaAnimaciju._lastPosition, transform.rotation);
+        Instantiate(this.splashReference, pozicija, transform.rotation);
     }
 }

@@ -573,15 +573,15 @@ public class GameController1 : MonoBehaviour
         CheckHighScore();
 	}
 		
-		// Values of -2 or lower take the bomb ending with its fade. Exactly 0 takes the plain
-		// ending.
+		// Values of -2 or lower take the bomb ending with its fade. 0, or -1 when two balls are
+		// missed on one frame, takes the plain ending, once.
 		if(lives <= -2)
 		{
 			Hearts.GetComponent<Image>().sprite = heart0;
 			GameOverBomba();
 		}
 
-		if(lives == 0)
+		if(lives <= 0 && lives > -2 && gameOver == false)
 		{
 			Hearts.GetComponent<Image>().sprite = heart0;
 			GameOver();
@@ -975,17 +975,18 @@ public class GameController1 : MonoBehaviour
 
 
 	/// <summary>
-	/// This compares against the high score loaded in Start.
+	/// The splash compares against the high score loaded in Start, so it shows on every call. The
+	/// save and the report compare against the stored high score, so each new best goes once.
 	/// </summary>
 	public void CheckHighScore(){
         if (score > highScore){
-            Debug.Log("Saving Score");
-            PlayerPrefs.SetInt("HighScore1", score);
-           
             newHighScoreSplash.gameObject.SetActive(true);
-             
-             Social.ReportScore(score, TennisNinjaResources.leaderboard_high_score, success => {
-                });
+            if (score > PlayerPrefs.GetInt("HighScore1", 0)){
+                Debug.Log("Saving Score");
+                PlayerPrefs.SetInt("HighScore1", score);
+                Social.ReportScore(score, TennisNinjaResources.leaderboard_high_score, success => {
+                    });
+            }
         }
     }
 
@@ -1015,7 +1016,7 @@ public class GameController1 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// This is called every frame while lives are -2 or lower. The end screen appears only after
+	/// This is called every frame while lives are -2 or lower. The end screen appears once, after
 	/// 1.3 s of unscaled fade time.
 	/// </summary>
 	public void GameOverBomba()
@@ -1027,7 +1028,7 @@ public class GameController1 : MonoBehaviour
         fadePanelIMGB.gameObject.SetActive(true);
 		fadeAnimB.SetTrigger("FadeOut");
 		timeLeftBombaMenu -= Time.unscaledDeltaTime;
-		if(timeLeftBombaMenu < .1f)
+		if(timeLeftBombaMenu < .1f && gameOver == false)
 		{
 			gameOver = true;
 			CheckHighScore ();

@@ -12,12 +12,13 @@ public class GetCoinsPref : MonoBehaviour {
 	}
 	
 	 public void GetCoins() {
-		// Adds to the value cached at the last Update, so two calls in one frame still add only
-		// 100.
+		// Adds to the stored value, read afresh so that two calls in one frame add 200.
+		coinValue = PlayerPrefs.GetInt("CoinScore1", 0);
 		PlayerPrefs.SetInt("CoinScore1", coinValue + 100);
 	}
 
 	public void GetShurikens() {
+		shurikenValue = PlayerPrefs.GetInt("Shuriken", 0);
 		PlayerPrefs.SetInt("Shuriken", shurikenValue + 1);
 	}
 

@@ -7,7 +7,7 @@ public class GetCoinsPref1 : MonoBehaviour {
 	 
 	private int coinValue;
 	/// <summary>
-	/// Reads the stored total once so that GetCoins has a base to add to.
+	/// Reads the stored total at start; GetCoins reads it again before it adds.
 	/// </summary>
 	void Start () {
 		coinValue = PlayerPrefs.GetInt ("CoinScore1", 0);
@@ -15,8 +15,8 @@ public class GetCoinsPref1 : MonoBehaviour {
 	
 	public void GetCoins()
 	{
-		// Adds 40 to the cached total, and Update refreshes the cache each frame so repeated
-		// awards stack.
+		// Adds 40 to the stored total, read afresh so that awards in one frame stack.
+		coinValue = PlayerPrefs.GetInt ("CoinScore1", 0);
 		PlayerPrefs.SetInt ("CoinScore1", coinValue + 40);
 	}
 	// Update is called once per frame

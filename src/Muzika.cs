@@ -13,7 +13,13 @@ public class Muzika : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        // The latest instance wins; the object is kept across scene loads.
+        // The first instance is kept across scene loads; a copy made when its scene loads again
+        // goes, so one music plays on.
+        if (Instance != null)
+        {
+            Destroy(gameObject);
+            return;
+        }
         Instance = this;
         DontDestroyOnLoad(gameObject);
         

@@ -29,9 +29,13 @@ public class SplashScript : MonoBehaviour {
 
     IEnumerator Splash()
     {
+        // The ball's pose is read before the wait, so a ball destroyed within sec doesn't move
+        // this splash.
+        Vector3 pozicija = _ZaAnimaciju._lastPosition;
+        Quaternion rotacija = _ZaAnimaciju._lastRotation;
         //Spawn splash effect
         yield return new WaitForSeconds(sec);
-        Instantiate(splashReference, _ZaAnimaciju._lastPosition, _ZaAnimaciju._lastRotation);
-        Instantiate(effectReference, _ZaAnimaciju._lastPosition, _ZaAnimaciju._lastRotation);
+        Instantiate(splashReference, pozicija, rotacija);
+        Instantiate(effectReference, pozicija, rotacija);
     }
 }

@@ -32,12 +32,14 @@ public class SplashScript1 : MonoBehaviour {
     {
         
 
+            // Reads position and rotation before the delay, so a later ball destroyed during the
+            // wait doesn't move where this splash lands.
+            Vector3 pozicija = _ZaAnimaciju._lastPosition;
+            Quaternion rotacija = _ZaAnimaciju._lastRotation;
             //Spawn splash effect
             yield return new WaitForSeconds(sec);
-            // Reads position and rotation after the delay, so a later ball destroyed during the
-            // wait moves where this splash lands.
-            Instantiate(splashReference, _ZaAnimaciju._lastPosition, _ZaAnimaciju._lastRotation);
-            Instantiate(effectReference, _ZaAnimaciju._lastPosition, _ZaAnimaciju._lastRotation);
+            Instantiate(splashReference, pozicija, rotacija);
+            Instantiate(effectReference, pozicija, rotacija);
             
 
     }

@@ -507,7 +507,7 @@ public class TextureMenu : MonoBehaviour
 
         #region UI Upgrades
         //MULTI
-        if (PlayerPrefs.GetFloat("MultiTime") == 20.00f)
+        if (PlayerPrefs.GetFloat("MultiTime", 20.00f) == 20.00f)
         {
             MultiUpgrade.GetComponent<Image>().sprite = multi1;
         }
@@ -532,7 +532,7 @@ public class TextureMenu : MonoBehaviour
         }
 
         //MAGNET
-        if (PlayerPrefs.GetFloat("MagnetTime") == 30.00f)
+        if (PlayerPrefs.GetFloat("MagnetTime", 30.00f) == 30.00f)
         {
             MagnetUpgrade.GetComponent<Image>().sprite = magnet1;
         }

@@ -3,7 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 
 /// <summary>
-/// Bomb: a tap costs 7 lives, freezes it, and after sec seconds spawns a splash at the pointer.
+/// Bomb: a tap costs 7 lives, freezes it, and sec seconds later spawns a splash at the tap's
+/// pointer and goes.
 /// </summary>
 public class clickToDestroyBomba : MonoBehaviour
 {
@@ -46,13 +47,9 @@ public class clickToDestroyBomba : MonoBehaviour
         gameObject.GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
         gameObject.GetComponent<Rigidbody>().useGravity = false;
         gameObject.GetComponent<RandomRotation>().enabled = false;
-    }
-    void Update()
-    {
-        // The pointer is projected 50 units in front of the camera and refreshed every frame.
+        // The pointer at the tap is projected 50 units in front of the camera; the splash comes
+        // there sec seconds after the tap.
         splashPos = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 50));
-        // A coroutine starts each frame; the first to finish after a tap spawns the splash and
-        // clears startovanjeA, so later ones skip it.
         StartCoroutine(Splash());
     }
     IEnumerator Splash()
@@ -60,7 +57,8 @@ public class clickToDestroyBomba : MonoBehaviour
         yield return new WaitForSeconds(sec);
         if (startovanjeA == true)
         {
-            Instantiate(splashReference, splashPos, Quaternion.identity);
+            // The splash is removed after lifetime seconds.
+            Destroy(Instantiate(splashReference, splashPos, Quaternion.identity), lifetime);
             zvukFijuce.Stop();
             if (zvukBombe.isPlaying)
             {
@@ -71,8 +69,6 @@ public class clickToDestroyBomba : MonoBehaviour
                 zvukBombe.Play();
         }
         startovanjeA = false;
-        // The splash clone found by name is removed after lifetime seconds.
-        Destroy(GameObject.Find("Boom Splash p(Clone)"), lifetime);
-        Destroy(GameObject.Find("Bomba FINAL(Clone)"));
+        Destroy(gameObject);
     }
 }

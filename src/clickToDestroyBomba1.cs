@@ -56,15 +56,10 @@ public class clickToDestroyBomba1 : MonoBehaviour {
         gameObject.GetComponent<Rigidbody>().useGravity = false;
         gameObject.GetComponent<RandomRotation>().enabled = false;
 
-    }
-
-    void Update()
-    {
-        //SplashPos na poziciju kursora
+        //SplashPos na poziciju kursora pri dodiru
         splashPos = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 50.0f));
 
-
-        // Starts a new coroutine on every frame, so many Splash waits run at once for each bomb.
+        // One Splash wait starts at the tap, so the splash comes sec seconds after it.
         StartCoroutine(Splash());
 
     }
@@ -73,11 +68,10 @@ public class clickToDestroyBomba1 : MonoBehaviour {
     {
 
         yield return new WaitForSeconds(sec);
-        // Only a wait that ends after the tap spawns the splash, and it clears the flag, so one
-        // splash follows each tap.
         if (startovanjeA == true)
         {
-            Instantiate(splashReference, splashPos, Quaternion.identity);
+            //Unisti Splash posle lifetime
+            Destroy(Instantiate(splashReference, splashPos, Quaternion.identity), lifetime);
             zvukFijuce.Stop();
             if (zvukBombe.isPlaying)
             {
@@ -92,10 +86,8 @@ public class clickToDestroyBomba1 : MonoBehaviour {
 
         startovanjeA = false;
 
-        //Unisti Splash
-        Destroy(GameObject.Find("Boom Splash p(Clone)"), lifetime);
         //Unisti sebe
-        Destroy(GameObject.Find("Bomba FINAL(Clone)"));
+        Destroy(gameObject);
 
     }
 }

@@ -21,6 +21,11 @@ public class MenuTests : Play
         Assert.NotNull(Find("AdManager"));
         Assert.True(Get<AudioSource>("Muzika").isPlaying);
         Assert.Equal("SIGN OUT", Text("signDugme"));
+
+        Engine.Load(0);
+        Wait(1.2f);
+        Assert.Single(Engine.Live(), g => g.name == "Muzika");
+        Assert.True(Get<AudioSource>("Muzika").isPlaying);
     }
 
     [Fact]

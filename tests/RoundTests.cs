@@ -96,7 +96,24 @@ public class RoundTests : Play
         Assert.Equal(0, Count("Lopta(Clone)"));
         Assert.Equal("GameOver", Get<Animator>("ninja").trigger);
         Assert.NotNull(Find("continueProzor"));
+        Assert.Null(Find("gameOverTexture"));
+        Assert.Null(Find("restartDugme"));
         Assert.Equal("5", Text("counter"));
+    }
+
+    [Fact]
+    public void TwoBallsMissedOnOneFrameAtTheLastHeartStillEndTheRound()
+    {
+        PlayerPrefs.SetInt("Life", 1);
+        NoBallsFor(60f);
+        Begin(2);
+        Wait(Frame);
+        GameObject.Instantiate(Round.LoptaReference, new Vector3(0f, -10f, 100f), Quaternion.identity);
+        GameObject.Instantiate(Round.LoptaReference, new Vector3(0f, -10f, 100f), Quaternion.identity);
+        Wait(3 * Frame);
+        Assert.Equal(-1, Round.lives);
+        Assert.Equal("heart0", Get<Image>("Hearts").sprite.name);
+        Assert.NotNull(Find("continueProzor"));
     }
 
     [Fact]
@@ -201,8 +218,30 @@ public class RoundTests : Play
         Assert.NotNull(Find("Boom Splash p(Clone)"));
         Assert.True(Get<AudioSource>("boomZvuk").isPlaying);
         Assert.NotNull(Find("continueProzor"));
+        Assert.Null(Find("gameOverTexture"));
         Wait(1f);
         Assert.Null(Find("Boom Splash p(Clone)"));
+    }
+
+    [Theory]
+    [InlineData(2)]
+    [InlineData(9)]
+    public void AnUntappedBombStaysAndATappedOneBoomsWhereItWasTappedOnlySecAfterTheTap(int scene)
+    {
+        NoBallsFor(5f);
+        Begin(scene);
+        WaitFor("Bomba FINAL(Clone)");
+        Wait(1.6f);
+        GameObject bomb = Find("Bomba FINAL(Clone)");
+        Assert.NotNull(bomb);
+        Tap("Bomba FINAL(Clone)");
+        Vector3 at = bomb.transform.position;
+        Tap("Novcic(Clone)");
+        Wait(0.5f);
+        Assert.Null(Find("Boom Splash p(Clone)"));
+        Wait(1f);
+        Near(new Vector3(at.x, at.y, 50f), Find("Boom Splash p(Clone)").transform.position, 0.001f);
+        Assert.Null(Find("Bomba FINAL(Clone)"));
     }
 
     [Fact]
@@ -312,6 +351,7 @@ public class RoundTests : Play
         Assert.NotNull(Find("restartDugme"));
         Assert.Equal(10, PlayerPrefs.GetInt("HighScore1"));
         Assert.NotNull(Find("newHighScoreSplash"));
+        Assert.Single(output.ToString().Split('\n'), line => line.Trim() == "Saving Score");
         Assert.EndsWith(": 10", Board());
     }
 
