@@ -51,7 +51,7 @@ public class TextureMenu : MonoBehaviour
     public Image panel;
     #endregion
 
-    #region Multiplier 1
+    #region Multiplier
     /// <summary>
     /// Raised by the multiplier buy button. It stays true, and keeps the dialog shown, until Yes,
     /// No or Ok is handled.
@@ -62,11 +62,11 @@ public class TextureMenu : MonoBehaviour
     int brojMulti;
     #endregion
 
-    #region Multiplier 2
+    #region Magnet
     bool boolMagnet = false;
     public Button butScoreMagnet;
     public Text brojTextMagnet;
-    int brojMultiMagnet;
+    int brojMagnet;
     #endregion
 
     public Text Shurikeni;
@@ -148,8 +148,8 @@ public class TextureMenu : MonoBehaviour
         brojMulti = PlayerPrefs.GetInt("Multiplier", 0);
         brojText.text = "" + brojMulti;
 
-        brojMultiMagnet = PlayerPrefs.GetInt("Magnet", 0);
-        brojTextMagnet.text = "" + brojMultiMagnet;
+        brojMagnet = PlayerPrefs.GetInt("Magnet", 0);
+        brojTextMagnet.text = "" + brojMagnet;
 
     }
 
@@ -324,7 +324,7 @@ public class TextureMenu : MonoBehaviour
 
             if (yes == true)
             {
-                PlayerPrefs.SetInt("Magnet", brojMultiMagnet + 1);
+                PlayerPrefs.SetInt("Magnet", brojMagnet + 1);
                 PlayerPrefs.SetInt("Shuriken", shurikenValue - 10);
                 Shurikeni.text = "" + shurikenValue;
 
@@ -360,9 +360,9 @@ public class TextureMenu : MonoBehaviour
                 boolMagnet = false;
             }
 
-            brojMultiMagnet = PlayerPrefs.GetInt("Magnet", 0);
+            brojMagnet = PlayerPrefs.GetInt("Magnet", 0);
 
-            brojTextMagnet.text = "" + brojMultiMagnet;
+            brojTextMagnet.text = "" + brojMagnet;
         }
         #endregion
 
@@ -1081,7 +1081,7 @@ public class TextureMenu : MonoBehaviour
         }
         #endregion
 
-        #region Textures Poslednje
+        #region Textures c8
         // The costume at index 8 follows the same pattern as the other costume blocks, using the
         // key "Kostim8".
         if (_TextureSwapping.arrayPos == 8)
@@ -1225,7 +1225,7 @@ public class TextureMenu : MonoBehaviour
         }
         #endregion
 
-        #region Textureosie10
+        #region Textures c10
         if (_TextureSwapping.arrayPos == 10)
         {
             if (_TextureSwapping.arrayPos == 10 && PlayerPrefs.HasKey("Kostim10") == true)
@@ -1296,7 +1296,7 @@ public class TextureMenu : MonoBehaviour
         }
         #endregion
 
-        #region Texture11
+        #region Textures c11
         if (_TextureSwapping.arrayPos == 11)
         {
             if (_TextureSwapping.arrayPos == 11 && PlayerPrefs.HasKey("Kostim11") == true)
@@ -1367,7 +1367,7 @@ public class TextureMenu : MonoBehaviour
         }
         #endregion
 
-        #region Textur Dodatak 12
+        #region Textures c12
         if (_TextureSwapping.arrayPos == 12)
         {
             if (_TextureSwapping.arrayPos == 12 && PlayerPrefs.HasKey("Kostim12") == true)
@@ -1438,7 +1438,7 @@ public class TextureMenu : MonoBehaviour
         }
         #endregion
 
-        #region texturex13
+        #region Textures c13
         if (_TextureSwapping.arrayPos == 13)
         {
             if (_TextureSwapping.arrayPos == 13 && PlayerPrefs.HasKey("Kostim13") == true)
@@ -1509,7 +1509,7 @@ public class TextureMenu : MonoBehaviour
         }
         #endregion
 
-        #region Texture14
+        #region Textures c14
         if (_TextureSwapping.arrayPos == 14)
         {
             if (_TextureSwapping.arrayPos == 14 && PlayerPrefs.HasKey("Kostim14") == true)
@@ -1580,7 +1580,7 @@ public class TextureMenu : MonoBehaviour
         }
         #endregion
 
-        #region Texture15
+        #region Textures c15
         if (_TextureSwapping.arrayPos == 15)
         {
             if (_TextureSwapping.arrayPos == 15 && PlayerPrefs.HasKey("Kostim15") == true)
@@ -1655,8 +1655,8 @@ public class TextureMenu : MonoBehaviour
         brojMulti = PlayerPrefs.GetInt("Multiplier", 0);
         brojText.text = "" + brojMulti;
 
-        brojMultiMagnet = PlayerPrefs.GetInt("Magnet", 0);
-        brojTextMagnet.text = "" + brojMultiMagnet;
+        brojMagnet = PlayerPrefs.GetInt("Magnet", 0);
+        brojTextMagnet.text = "" + brojMagnet;
 
         shurikenValue = PlayerPrefs.GetInt("Shuriken", 0);
         Shurikeni.text = "" + shurikenValue;
