@@ -172,6 +172,6 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
         // this splash.
         Vector3 pozicija = _ZaAnimaciju._lastPosition;
         yield return new WaitForSeconds(sec);
-        Instantiate(this.splashReference, pozicija, transform.rotation);
+        Instantiate(splashReference, pozicija, transform.rotation);
     }
 }

@@ -684,7 +684,7 @@ public class GameController1 : MonoBehaviour
             panel.gameObject.SetActive(true);
 			Debug.Log("pause");
 			Time.timeScale = 0;
-            GameObject instantiatedObject = Instantiate(BlokadaReference as GameObject, new Vector3(50, 60, 100), Quaternion.Euler(90, 0, 0)) as GameObject;
+            Instantiate(BlokadaReference, new Vector3(50, 60, 100), Quaternion.Euler(90, 0, 0));
 		}
 
 		if (backToGame)
@@ -866,7 +866,7 @@ public class GameController1 : MonoBehaviour
 				// Range(100, 100) always returns 100, so the forward impulse is fixed. The
 				// vertical impulse is 3 to 25.
 				Vector3 throwForce = new Vector3(xrandom, UnityEngine.Random.Range(3,26), UnityEngine.Random.Range(100,100)); 
-				GameObject lopta = Instantiate(LoptaReference as GameObject, new Vector3(spawnValues.x, spawnValues.y, spawnValues.z), Quaternion.identity) as GameObject;
+				GameObject lopta = Instantiate(LoptaReference, spawnValues, Quaternion.identity);
 				lopta.GetComponent<Rigidbody>().AddForce(throwForce, ForceMode.Impulse);
 				yield return new WaitForSeconds (spawnWait);
 			}
@@ -893,7 +893,7 @@ public class GameController1 : MonoBehaviour
 					break;
 				}
 				Vector3 throwForce = new Vector3(xrandom, UnityEngine.Random.Range(3,26), UnityEngine.Random.Range(100,100)); 
-				GameObject coin = Instantiate(CoinReference as GameObject, new Vector3(spawnValues.x, spawnValues.y, spawnValues.z), Quaternion.identity) as GameObject;
+				GameObject coin = Instantiate(CoinReference, spawnValues, Quaternion.identity);
 				coin.GetComponent<Rigidbody>().AddForce(throwForce, ForceMode.Impulse);
 				yield return new WaitForSeconds (spawnWaitCoin);
 			}
@@ -914,7 +914,7 @@ public class GameController1 : MonoBehaviour
 				}
 				zvukFijuce.Play();
 				Vector3 throwForce = new Vector3(xrandom, UnityEngine.Random.Range(3,26), UnityEngine.Random.Range(100,100)); 
-				GameObject bomba = Instantiate(BombaReference as GameObject, new Vector3(spawnValues.x, spawnValues.y, spawnValues.z), Quaternion.identity) as GameObject;
+				GameObject bomba = Instantiate(BombaReference, spawnValues, Quaternion.identity);
 				bomba.GetComponent<Rigidbody>().AddForce(throwForce, ForceMode.Impulse);
 				yield return new WaitForSeconds (spawnWaitBomba);
 			}
@@ -932,7 +932,7 @@ public class GameController1 : MonoBehaviour
 				if(gameOver){
 					break;
 				}
-				GameObject cure = Instantiate(CureReference as GameObject, new Vector3(340, 14, 250), Quaternion.identity) as GameObject;
+				Instantiate(CureReference, new Vector3(340, 14, 250), Quaternion.identity);
 				// spawnWaitCure is rolled again every frame in Update to a whole number from 12 to
 				// 19, so each wait uses the latest roll.
 				yield return new WaitForSeconds (spawnWaitCure);
