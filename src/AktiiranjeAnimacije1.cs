@@ -38,7 +38,7 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
         if (_ZaAnimaciju.ballDestroyed)
         {
             //LeviSkroz1
-            if (_ZaAnimaciju._lastPosition.x >= -200f && _ZaAnimaciju._lastPosition.x <= -58f && _ZaAnimaciju._lastPosition.y >= (-20f) && _ZaAnimaciju._lastPosition.y <= 21f)
+            if (_ZaAnimaciju._lastPosition.x >= -200f && _ZaAnimaciju._lastPosition.x <= -58f && _ZaAnimaciju._lastPosition.y >= -20f && _ZaAnimaciju._lastPosition.y <= 21f)
             {
                 anim.SetTrigger("LeviSkroz1");
             }
@@ -58,7 +58,7 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
                 anim.SetTrigger("LeviSkroz4");
             }
             //LeviSrednji1
-            if (_ZaAnimaciju._lastPosition.x >= -57.9 && _ZaAnimaciju._lastPosition.x <= -32.1 && _ZaAnimaciju._lastPosition.y >= (-20f) && _ZaAnimaciju._lastPosition.y <= 21f)
+            if (_ZaAnimaciju._lastPosition.x >= -57.9 && _ZaAnimaciju._lastPosition.x <= -32.1 && _ZaAnimaciju._lastPosition.y >= -20f && _ZaAnimaciju._lastPosition.y <= 21f)
             {
                 anim.SetTrigger("LeviSrednji1");
             }
@@ -73,27 +73,27 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
                 anim.SetTrigger("LeviSrednji3");
             }
             //Levi1
-            if (_ZaAnimaciju._lastPosition.x >= (-32f) && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= (-20f) && _ZaAnimaciju._lastPosition.y <= 21f)
+            if (_ZaAnimaciju._lastPosition.x >= -32f && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= -20f && _ZaAnimaciju._lastPosition.y <= 21f)
             {
                 anim.SetTrigger("Levi1");
             }
             //Levi2
-            if (_ZaAnimaciju._lastPosition.x >= (-32f) && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= 21.1 && _ZaAnimaciju._lastPosition.y <= 37f)
+            if (_ZaAnimaciju._lastPosition.x >= -32f && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= 21.1 && _ZaAnimaciju._lastPosition.y <= 37f)
             {
                 anim.SetTrigger("Levi2");
             }
             //Levi3
-            if (_ZaAnimaciju._lastPosition.x >= (-32f) && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= 37.1 && _ZaAnimaciju._lastPosition.y <= 58f)
+            if (_ZaAnimaciju._lastPosition.x >= -32f && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= 37.1 && _ZaAnimaciju._lastPosition.y <= 58f)
             {
                 anim.SetTrigger("Levi3");
             }
             //LeviGore
-            if (_ZaAnimaciju._lastPosition.x >= (-45f) && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= 58.1 && _ZaAnimaciju._lastPosition.y <= 200f)
+            if (_ZaAnimaciju._lastPosition.x >= -45f && _ZaAnimaciju._lastPosition.x <= 0f && _ZaAnimaciju._lastPosition.y >= 58.1 && _ZaAnimaciju._lastPosition.y <= 200f)
             {
                 anim.SetTrigger("LeviGore");
             }
             //Desni1
-            if (_ZaAnimaciju._lastPosition.x >= 0.1 && _ZaAnimaciju._lastPosition.x <= 32f && _ZaAnimaciju._lastPosition.y >= (-20f) && _ZaAnimaciju._lastPosition.y <= 21f)
+            if (_ZaAnimaciju._lastPosition.x >= 0.1 && _ZaAnimaciju._lastPosition.x <= 32f && _ZaAnimaciju._lastPosition.y >= -20f && _ZaAnimaciju._lastPosition.y <= 21f)
             {
                 anim.SetTrigger("Desni1");
             }
@@ -113,7 +113,7 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
                 anim.SetTrigger("DesniGore");
             }
             //DesniSrednji1
-            if (_ZaAnimaciju._lastPosition.x >= 32.1 && _ZaAnimaciju._lastPosition.x <= 58f && _ZaAnimaciju._lastPosition.y >= (-20f) && _ZaAnimaciju._lastPosition.y <= 21f)
+            if (_ZaAnimaciju._lastPosition.x >= 32.1 && _ZaAnimaciju._lastPosition.x <= 58f && _ZaAnimaciju._lastPosition.y >= -20f && _ZaAnimaciju._lastPosition.y <= 21f)
             {
                 anim.SetTrigger("DesniSrednji1");
             }
@@ -128,7 +128,7 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
                 anim.SetTrigger("DesniSrednji3");
             }
             //DesniSkroz1
-            if (_ZaAnimaciju._lastPosition.x >= 58.1 && _ZaAnimaciju._lastPosition.x <= 200f && _ZaAnimaciju._lastPosition.y >= (-20f) && _ZaAnimaciju._lastPosition.y <= 21f)
+            if (_ZaAnimaciju._lastPosition.x >= 58.1 && _ZaAnimaciju._lastPosition.x <= 200f && _ZaAnimaciju._lastPosition.y >= -20f && _ZaAnimaciju._lastPosition.y <= 21f)
             {
                 anim.SetTrigger("DesniSkroz1");
             }
@@ -150,7 +150,7 @@ public class AktiiranjeAnimacije1 : MonoBehaviour {
 
             if(_ZaAnimaciju.ballDestroyed)
             {
-                // A position in a 0.1-wide gap, such as x = -58.05, or one outside the grid
+                // A position in a 0.1-wide gap, such as x = -57.95, or one outside the grid
                 // matches no region, so no trigger is set, but the splash still spawns.
                 StartCoroutine(Splash());
             }

@@ -24,7 +24,7 @@ public class MenuGameController : MonoBehaviour {
     void Start () {
         panel.gameObject.SetActive(false);
         highScore = PlayerPrefs.GetInt("HighScore1", 0);
-        highScoreText.text = string.Empty + highScore;
+        highScoreText.text = "" + highScore;
         slikaHelp.gameObject.SetActive(false);
         backtomenu.gameObject.SetActive(false);
         GameObject AdManager = GameObject.Find("AdManager");
@@ -94,7 +94,7 @@ public class MenuGameController : MonoBehaviour {
         }
 
         // soundoff is never cleared here, so this block runs every frame until SoundON is pressed.
-        if (soundoff == true &&  true)
+        if (soundoff == true)
         {
             soundOnDugme.gameObject.SetActive(false);
             AudioListener.volume = 0f;

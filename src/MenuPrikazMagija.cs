@@ -16,10 +16,10 @@ public class MenuPrikazMagija : MonoBehaviour {
     void Start () {
         // Shows the stored item counts; a key that was never saved shows 0.
         brojMulti = PlayerPrefs.GetInt("Multiplier", 0);
-        brojMultiText.text = string.Empty + brojMulti;
+        brojMultiText.text = "" + brojMulti;
 
         brojMagnet = PlayerPrefs.GetInt("Magnet", 0);
-        brojMagnetText.text = string.Empty + brojMagnet;
+        brojMagnetText.text = "" + brojMagnet;
     }
 
     // Update is called once per frame

@@ -50,7 +50,6 @@ public class clickToDestroyBomba1 : MonoBehaviour {
 
         // Freezes the bomb in place so the explosion plays where it was tapped.
         gameObject.GetComponent<Rigidbody>().velocity = Vector3.zero;
-        gameObject.GetComponent<Rigidbody>().velocity = Vector3.zero;
         gameObject.GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
 
         gameObject.GetComponent<Rigidbody>().useGravity = false;
