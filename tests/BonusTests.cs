@@ -1,4 +1,4 @@
-// J19: the bonus scene's taps, score and shurikens, and the way on to the next round.
+// The bonus scene's taps, score and shurikens, and the way on to the next round.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// J1-J5: the splash, the menu, sign-in, the leaderboard and the navigation between scenes.
+// The splash, the menu, sign-in, the leaderboard and the navigation between scenes.
 using GooglePlayGames;
 using UnityEngine;
 using Xunit;

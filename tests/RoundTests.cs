@@ -1,5 +1,5 @@
-// J11-J18 and J20: the round's balls, coins, bombs, power-ups, pause, game over, continues,
-// cures, and a fresh round; and J6's last part, the ninja's costume.
+// The round's balls, coins, bombs, power-ups, pause, game over, continues,
+// cures, and a fresh round; and the ninja's costume.
 using System.Collections.Generic;
 using System.Linq;
 using GooglePlayGames;

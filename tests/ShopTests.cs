@@ -1,4 +1,4 @@
-// J6-J10: costumes, shop items and upgrades, the free reward videos and the 40-coin button.
+// Costumes, shop items and upgrades, the free reward videos and the 40-coin button.
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
